@@ -78,7 +78,7 @@ public class Actor : MonoBehaviour
             GameManager.Instance.audioManager.StopSound(audioId, timePlayingMin);
 
             timePlayingCurrent = 0.0f;
-            isStopping = true;
+            isStopping = false;
 
             StopAnimation();
         }
