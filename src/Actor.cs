@@ -95,17 +95,13 @@ public class Actor : MonoBehaviour
     {
         // Only the first model is animated; actorModels needs at least one entry with an Animator,
         // and a zero fade switches at once.
-        GameObject model1 = actorModels[0];
-
-        Animator anim = model1.GetComponent<Animator>();
+        Animator anim = actorModels[0].GetComponent<Animator>();
         anim.CrossFade(startReadingAnimationId, 0.0f);
     }
 
     public void StopAnimation()
     {
-        GameObject model1 = actorModels[0];
-
-        Animator anim = model1.GetComponent<Animator>();
+        Animator anim = actorModels[0].GetComponent<Animator>();
         anim.CrossFade(stopReadingAnimationId, 0.0f);
     }
 }
